@@ -58,13 +58,14 @@ public static class Hospedeiro
 		}
 		if (partes [0] == "digitar") {
 			InputField campo = Object.FindObjectOfType<InputField> () ?? throw new ArgumentException ("no name field on the screen");
+			// A tap focuses the field, and the scripts open the keyboard that the player types on.
 			campo.isFocused = true;
-			campo.text = resto;
 			Engine.Frame (Passo);
+			TouchScreenKeyboard.device.text = resto;
+			Engine.Frame (Passo);
+			TouchScreenKeyboard.device.active = false;
 			campo.isFocused = false;
-			return;
-		}
-		if (partes [0] == "entrar") {
+		} else if (partes [0] == "entrar") {
 			GameObject alvo = GameObject.Find (resto) ?? throw new ArgumentException ("no object " + resto + " on the screen");
 			GameObject jogador = GameObject.FindWithTag ("Player") ?? throw new ArgumentException ("no player on the screen");
 			alvo.SendMessage ("OnTriggerEnter", jogador.GetComponent<Collider> ());

@@ -411,9 +411,16 @@ public class ControladorDoJogo : MonoBehaviour
 	/// </summary>
 	public void RegistrarRecorde ()
 	{
+		// The holders from the beaten slot down move one slot lower, and the fifth drops out.
+		string[] slots = { "primeiro", "segundo", "terceiro", "quarto", "quinto" };
+		string[] nicks = { controladorInfos.firstNick, controladorInfos.secondNick, controladorInfos.thirdNick, controladorInfos.fourNick };
+		int[] pts = { controladorInfos.firstPts, controladorInfos.secondPts, controladorInfos.thirdPts, controladorInfos.fourPts };
+		for (int i = 4; numJogador > 0 && i >= numJogador; i--) {
+			PlayerPrefs.SetString (slots [i] + "Nick", nicks [i - 1]);
+			PlayerPrefs.SetInt (slots [i] + "Pts", pts [i - 1]);
+		}
 		switch (numJogador) {
 		case 1:
-			// The new entry overwrites its slot; lower entries are not shifted down.
 			PlayerPrefs.SetString ("primeiroNick", keyboard.text);
 			PlayerPrefs.SetInt ("primeiroPts", GerenciadorPontos.pontos);
 			canvas_Recorde.SetActive (false);
@@ -518,11 +525,11 @@ public class ControladorDoJogo : MonoBehaviour
 	private void OnGUI ()
 	{
 		if (inputField.isFocused) {
-			// Runs on every OnGUI event while focused, so the keyboard is reopened repeatedly with
-			// the current text.
-			keyboard = TouchScreenKeyboard.Open (inputField.text);
-		} else {
-			inputField.text = null;
+			// Opened once when the field takes focus, starting from its current text; the player
+			// types on it.
+			if (keyboard == null || !keyboard.active) {
+				keyboard = TouchScreenKeyboard.Open (inputField.text);
+			}
 		}
 
 		if (keyboard != null) {

@@ -12,24 +12,24 @@ public class ControladorInfos {
 
 	public static int vidaExtra;
 
-	public string firstNick = "Supreme Gamer";
-	public int firstPts = 5000;
+	public string firstNick = PlayerPrefs.GetString ("primeiroNick", "Supreme Gamer");
+	public int firstPts = PlayerPrefs.GetInt ("primeiroPts", 5000);
 	public int firstFadas = 10;
 
-	public string secondNick = "Geek Girl";
-	public int secondPts = 4500;
+	public string secondNick = PlayerPrefs.GetString ("segundoNick", "Geek Girl");
+	public int secondPts = PlayerPrefs.GetInt ("segundoPts", 4500);
 	public int secondFadas = 9;
 
-	public string thirdNick = "The Stranger";
-	public int thirdPts = 4000;
+	public string thirdNick = PlayerPrefs.GetString ("terceiroNick", "The Stranger");
+	public int thirdPts = PlayerPrefs.GetInt ("terceiroPts", 4000);
 	public int thirdFadas = 8;
 
-	public string fourNick = "S2Coxinha";
-	public int fourPts = 3500;
+	public string fourNick = PlayerPrefs.GetString ("quartoNick", "S2Coxinha");
+	public int fourPts = PlayerPrefs.GetInt ("quartoPts", 3500);
 	public int fourFadas = 7;
 
-	public string fiveNick = "IKnowTheWay";
-	public int fivePts = 3000;
+	public string fiveNick = PlayerPrefs.GetString ("quintoNick", "IKnowTheWay");
+	public int fivePts = PlayerPrefs.GetInt ("quintoPts", 3000);
 	public int fiveFadas = 6;
 
 	/// <summary>

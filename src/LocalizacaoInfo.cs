@@ -37,9 +37,7 @@ public class LocalizacaoInfo : MonoBehaviour
         // keeps whatever text it already had, usually what was typed in the editor.
         switch (ControladorInfos.linguagem)
         {
-            // English. This block has no "Tt4" case, though the other two languages do. An object
-            // named "Tt4" therefore keeps its previous text in English, which may still be
-            // Portuguese or Spanish if the language was switched at runtime.
+            // English.
             case 0:
                 // Matching is exact and case-sensitive on the full object name. Unity's " (1)"
                 // suffix on duplicated objects, a trailing space or a renamed object falls through
@@ -176,6 +174,9 @@ public class LocalizacaoInfo : MonoBehaviour
                     case "Tt3":
                         text.text = "Goal: save the most fairies that you can.";
                         break;
+                    case "Tt4":
+                        text.text = "If you have any magic item, tap on its icon to use it.";
+                        break;
                     case "LSt":
                         text.text = "Lets start!";
                         break;
@@ -265,7 +266,7 @@ public class LocalizacaoInfo : MonoBehaviour
                 // Without this break, C# would reject falling through into the next language
                 // block. Every case, inner and outer, has to end in break or another jump.
                 break;
-            // Portuguese. This is the only block that sets "Tt4", along with the Spanish one.
+            // Portuguese.
             case 1:
                 switch (this.gameObject.name)
                 {
@@ -383,8 +384,7 @@ public class LocalizacaoInfo : MonoBehaviour
                     case "Tt3":
                         text.text = "Objetivo: salvar o máximo de fadas que você poder.";
                         break;
-                    // This is the tutorial line about using a magic item by tapping its icon. A
-                    // "Tt4" object left in English keeps its scene text.
+                    // This is the tutorial line about using a magic item by tapping its icon.
                     case "Tt4":
                         text.text = "Caso tenha algum item mágico, toque em cima do ícone para usar.";
                         break;

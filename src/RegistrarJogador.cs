@@ -29,11 +29,10 @@ public class RegistrarJogador : MonoBehaviour
     {
         if (inputField.isFocused)
         {
-            // Opened on every OnGUI call while focused, starting from the field's current text.
-            keyboard = TouchScreenKeyboard.Open(inputField.text);
+            // Opened once when the field takes focus, starting from its current text; the player types on it.
+            if (keyboard == null || !keyboard.active)
+                keyboard = TouchScreenKeyboard.Open(inputField.text);
         }
-        else
-            inputField.text = null;
 
         if (keyboard != null)
             inputField.text = keyboard.text;

@@ -262,21 +262,26 @@ namespace UnityEngine
 		public static void SetInt (string key, int value) => Set (key, value.ToString ());
 		public static void SetString (string key, string value) => Set (key, value);
 		public static bool HasKey (string key) => Values ().ContainsKey (key);
-		public static string GetString (string key) => Values ().TryGetValue (key, out string value) ? value : "";
+		public static string GetString (string key, string defaultValue = "") => Values ().TryGetValue (key, out string value) ? value : defaultValue;
 
-		public static int GetInt (string key)
+		public static int GetInt (string key, int defaultValue = 0)
 		{
-			return int.TryParse (GetString (key), out int value) ? value : 0;
+			return int.TryParse (GetString (key), out int value) ? value : defaultValue;
 		}
 	}
 
+	/// <summary>The device's one on-screen keyboard: Open shows it afresh with the text given, and the host types into it and closes it.</summary>
 	public class TouchScreenKeyboard
 	{
+		public static readonly TouchScreenKeyboard device = new TouchScreenKeyboard ();
 		public string text;
+		public bool active;
 
 		public static TouchScreenKeyboard Open (string text)
 		{
-			return new TouchScreenKeyboard { text = text };
+			device.text = text;
+			device.active = true;
+			return device;
 		}
 	}
 

@@ -76,10 +76,9 @@ public class Regras : TesteDoJogo
 	}
 
 	[Fact]
-	public void Languages_UnknownNamesOtherLanguagesAndTt4InEnglishKeepTheirText ()
+	public void Languages_UnknownNamesAndOtherLanguagesKeepTheirText ()
 	{
-		Assert.Equal (new[] { "sem chave", "Tt4", "Pt" }, new[] { Rotulo ("sem chave"), Rotulo ("Tt4"), Rotulo ("Pt", 3) });
-		Assert.StartsWith ("Caso tenha", Rotulo ("Tt4", 1));
+		Assert.Equal (new[] { "sem chave", "Pt" }, new[] { Rotulo ("sem chave"), Rotulo ("Pt", 3) });
 	}
 
 	private static string Rotulo (string nome, int linguagem = 0)

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -169,6 +170,11 @@ public class Trabalhos : TesteDoJogo
 		Assert.Contains ("  At: Amazing!\n  rank: 2\n", tela);
 		Assert.DoesNotContain ("Rt", tela);
 		Assert.Equal (0, ControladorDoJogo.numJogador);
+
+		// A lower record takes the next slot, and the holders below it move down one.
+		Rodar ("ControladorDoJogo.TryAgainButton", "GerenciadorPontos.pontos = 4550", "GerenciadorVidas.vidas = 0", "digitar Bia");
+		Assert.Contains ("  rank: 3\n", Rodar ("ControladorDoJogo.RegistrarRecorde"));
+		Assert.Equal (new[] { "Ana 4600", "Bia 4550", "Geek Girl 4500", "The Stranger 4000" }, new[] { "segundo", "terceiro", "quarto", "quinto" }.Select (s => PlayerPrefs.GetString (s + "Nick") + " " + PlayerPrefs.GetInt (s + "Pts")));
 	}
 
 	[Fact]
